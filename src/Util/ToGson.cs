@@ -1,4 +1,5 @@
 using System;
+using Newtonsoft.Json;
 
 namespace Common.Util
 {
@@ -10,15 +11,13 @@ namespace Common.Util
         /// </summary>
         public static string Info(int status, Object info)
         {
-            // The message is inserted without escaping, so a quote or backslash in info yields
-            // invalid JSON.
-            string str = "{\"status\":" + status + ",\"message\":\"" + info + "\"}";
+            string str = "{\"status\":" + status + ",\"message\":" + JsonConvert.ToString(Convert.ToString(info)) + "}";
             return str;
         }
 
         public static string Info(int status, string message, Object data)
         {
-            string str = "{\"status\":" + status + ",\"message\":\"" + message + "\" ,\"data\":" + data + " }";
+            string str = "{\"status\":" + status + ",\"message\":" + JsonConvert.ToString(message) + " ,\"data\":" + data + " }";
             return str;
         }
         public static string Success(Object data)

@@ -37,15 +37,17 @@ namespace Common.Tests
             MyJsonUtils.GetStatusAndMessage(text, out string message, out int status);
             Assert.Equal(404, status);
             Assert.Equal("Not found", message);
+            MyJsonUtils.GetStatusAndMessage(ToGson.Info(404, "No \"Ann\" in C:\\saves"), out message, out status);
+            Assert.Equal("No \"Ann\" in C:\\saves", message);
         }
 
         [Fact]
         public void ListReplyRoundTrips()
         {
             string data = "[{\"Name\":\"a\",\"Level\":1},{\"Name\":\"b\",\"Level\":2}]";
-            var list = MyJsonUtils.GetList<Player>(ToGson.Info(200, "ok", data), out string message, out int status);
+            var list = MyJsonUtils.GetList<Player>(ToGson.Info(200, "ok \"Ann\\Bob\"", data), out string message, out int status);
             Assert.Equal(200, status);
-            Assert.Equal("ok", message);
+            Assert.Equal("ok \"Ann\\Bob\"", message);
             Assert.Equal(new[] { "a", "b" }, list.ConvertAll(p => p.Name));
             Assert.Equal(2, list[1].Level);
         }
