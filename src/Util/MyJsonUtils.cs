@@ -25,8 +25,7 @@ namespace Common.Util
             var array = JArray.Parse(job["data"].ToString());
             foreach (JObject item in array)
             {
-                T person = item.ToObject<T>();
-                mylist.Add(person);
+                mylist.Add(item.ToObject<T>());
             }
             return mylist;
         }

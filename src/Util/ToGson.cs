@@ -11,20 +11,17 @@ namespace Common.Util
         /// </summary>
         public static string Info(int status, Object info)
         {
-            string str = "{\"status\":" + status + ",\"message\":" + JsonConvert.ToString(Convert.ToString(info)) + "}";
-            return str;
+            return "{\"status\":" + status + ",\"message\":" + JsonConvert.ToString(Convert.ToString(info)) + "}";
         }
 
         public static string Info(int status, string message, Object data)
         {
-            string str = "{\"status\":" + status + ",\"message\":" + JsonConvert.ToString(message) + " ,\"data\":" + data + " }";
-            return str;
+            return "{\"status\":" + status + ",\"message\":" + JsonConvert.ToString(message) + " ,\"data\":" + data + " }";
         }
         public static string Success(Object data)
         {
             // The reply carries no message field, so GetStatusAndMessage cannot read it.
-            string str = "{\"status\":"+200 +",\"data\":"+data+"}";
-            return str; 
+            return "{\"status\":"+200 +",\"data\":"+data+"}";
         }
     }
 }
