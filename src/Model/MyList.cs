@@ -12,14 +12,14 @@ namespace Common.Model
  
             // Set until the first element is written so the separator goes only between items; an
             // empty list prints "[]".
-            bool state = true;
+            bool first = true;
             foreach (T obj in this)
             {
-                if (!state)
+                if (!first)
                     buffer.Append(", ");
                 // A null element throws here.
                 buffer.Append(obj.ToString());
-                state = false;
+                first = false;
             }
             buffer.Append("]");
             return buffer.ToString();
